@@ -26,13 +26,13 @@ namespace CalroVex.NotificationService
                 E = exception
             };
 
-            // The event field is read twice here; a handler removed between the check and the
-            // invoke could leave it null.
+            // The invoke reads the event field null-safely: a handler may be removed between the
+            // check and the invoke.
             if (null != NewLogMessage)
             {
                 // A handler that throws propagates into the caller and stops any later handlers
                 // from running.
-                NewLogMessage.Invoke(this, notice);
+                NewLogMessage?.Invoke(this, notice);
             }
         }
         public void LogDebugButtonPressMessage(String message, Boolean showDialog = false, Exception exception = null)
@@ -49,7 +49,7 @@ namespace CalroVex.NotificationService
 
             if (null != NewLogMessage)
             {
-                NewLogMessage.Invoke(this, notice);
+                NewLogMessage?.Invoke(this, notice);
             }
         }
 
@@ -67,7 +67,7 @@ namespace CalroVex.NotificationService
 
             if (null != NewLogMessage)
             {
-                NewLogMessage.Invoke(this, notice);
+                NewLogMessage?.Invoke(this, notice);
             }
         }
 
@@ -85,7 +85,7 @@ namespace CalroVex.NotificationService
 
             if (null != NewLogMessage)
             {
-                NewLogMessage.Invoke(this, notice);
+                NewLogMessage?.Invoke(this, notice);
             }
         }
 
@@ -103,7 +103,7 @@ namespace CalroVex.NotificationService
 
             if (null != NewLogMessage)
             {
-                NewLogMessage.Invoke(this, notice);
+                NewLogMessage?.Invoke(this, notice);
             }
         }
 
@@ -125,7 +125,7 @@ namespace CalroVex.NotificationService
 
             if (null != NewLogMessage)
             {
-                NewLogMessage.Invoke(this, notice);
+                NewLogMessage?.Invoke(this, notice);
             }
         }
 
