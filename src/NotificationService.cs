@@ -14,14 +14,14 @@ namespace CalroVex.NotificationService
     {
         public void LogDebugMessage(String message, Boolean showDialog = false, Exception exception = null)
         {
-            // Debug notices always use the fixed code 0x2710 (10000), so callers cannot supply
+            // Debug notices always use the fixed code 10000, so callers cannot supply
             // their own code at this level.
             Notice notice = new Notice
             {
                 TimeStamp = DateTime.Now,
                 Level = Utils.Enums.NotificationLevel.Debug,
                 Message = message,
-                NotificationCode = 0x2710,
+                NotificationCode = 10000,
                 ShowDialog = showDialog,
                 E = exception
             };
@@ -42,7 +42,7 @@ namespace CalroVex.NotificationService
                 TimeStamp = DateTime.Now,
                 Level = Utils.Enums.NotificationLevel.Debug,
                 Message = "Button Press: " + message,
-                NotificationCode = 0x2710,
+                NotificationCode = 10000,
                 ShowDialog = showDialog,
                 E = exception
             };
